@@ -30,8 +30,6 @@ namespace caltevia.empower.Core.Contracts.Tests;
 /// Checks, on the built assembly, the shape that each contract area's comments promise a caller.
 /// </summary>
 public class ContractTests {
-  private static bool Settable(Type type, string name) => type.GetProperty(name).CanWrite;
-
   private static bool ReadOnly(Type type) => type.GetProperties().All(p => !p.CanWrite);
 
   [Fact]
@@ -63,7 +61,7 @@ public class ContractTests {
   [Fact]
   public void BulkCollectionsTakeNonGenericRangesAndCallersSetIsDirty() {
     Assert.All(typeof(IBulkCollection).GetMethods(), m => Assert.Equal(typeof(IEnumerable), m.GetParameters().Single().ParameterType));
-    Assert.True(Settable(typeof(IMutable), nameof(IMutable.IsDirty)));
+    Assert.True(typeof(IMutable).GetProperty(nameof(IMutable.IsDirty)).CanWrite);
   }
 
   [Fact]
